@@ -1,0 +1,72 @@
+namespace HID_PnP_Demo
+{
+    partial class Form1
+    {
+        /// <summary>
+        /// 必要なデザイナー変数です。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 使用中のリソースをすべてクリーンアップします。
+        /// </summary>
+        /// <param name="disposing">マネージ リソースを破棄する場合は true を指定し、その他の場合は false を指定します。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows フォーム デザイナーで生成されたコード
+
+        /// <summary>
+        /// デザイナー サポートに必要なメソッドです。このメソッドの内容を
+        /// コード エディターで変更しないでください。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.status_picture = new System.Windows.Forms.PictureBox();
+            this.status_label = new System.Windows.Forms.Label();
+            this.bank_panel = new System.Windows.Forms.Panel();
+            this.SuspendLayout();
+            //
+            // status_picture
+            //
+            this.status_picture.Location = new System.Drawing.Point(12, 12);
+            this.status_picture.Size = new System.Drawing.Size(16, 16);
+            //
+            // status_label
+            //
+            this.status_label.AutoSize = true;
+            this.status_label.Location = new System.Drawing.Point(34, 13);
+            //
+            // bank_panel
+            //
+            this.bank_panel.BackgroundImage = global::HorizontalControllerEX_CT.Properties.Resources.BG_AB_active;
+            this.bank_panel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.bank_panel.Location = new System.Drawing.Point(12, 40);
+            this.bank_panel.Size = new System.Drawing.Size(660, 280);
+            //
+            // Form1
+            //
+            this.ClientSize = new System.Drawing.Size(780, 370);
+            this.Controls.Add(this.status_picture);
+            this.Controls.Add(this.status_label);
+            this.Controls.Add(this.bank_panel);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
+            this.Text = global::HorizontalControllerEX_CT.Properties.Resources.APPLICATION_NAME;
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.PictureBox status_picture;
+        internal System.Windows.Forms.Label status_label;
+        private System.Windows.Forms.Panel bank_panel;
+    }
+}
