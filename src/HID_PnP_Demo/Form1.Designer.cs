@@ -28,9 +28,12 @@ namespace HID_PnP_Demo
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.status_picture = new System.Windows.Forms.PictureBox();
             this.status_label = new System.Windows.Forms.Label();
+            this.version_label = new System.Windows.Forms.Label();
             this.bank_panel = new System.Windows.Forms.Panel();
+            this.device_timer = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             //
             // status_picture
@@ -43,6 +46,11 @@ namespace HID_PnP_Demo
             this.status_label.AutoSize = true;
             this.status_label.Location = new System.Drawing.Point(34, 13);
             //
+            // version_label
+            //
+            this.version_label.AutoSize = true;
+            this.version_label.Location = new System.Drawing.Point(300, 13);
+            //
             // bank_panel
             //
             this.bank_panel.BackgroundImage = global::HorizontalControllerEX_CT.Properties.Resources.BG_AB_active;
@@ -50,11 +58,18 @@ namespace HID_PnP_Demo
             this.bank_panel.Location = new System.Drawing.Point(12, 40);
             this.bank_panel.Size = new System.Drawing.Size(660, 280);
             //
+            // device_timer
+            //
+            this.device_timer.Enabled = true;
+            this.device_timer.Interval = 1000;
+            this.device_timer.Tick += new System.EventHandler(this.device_timer_Tick);
+            //
             // Form1
             //
             this.ClientSize = new System.Drawing.Size(780, 370);
             this.Controls.Add(this.status_picture);
             this.Controls.Add(this.status_label);
+            this.Controls.Add(this.version_label);
             this.Controls.Add(this.bank_panel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
@@ -67,6 +82,8 @@ namespace HID_PnP_Demo
 
         private System.Windows.Forms.PictureBox status_picture;
         internal System.Windows.Forms.Label status_label;
+        internal System.Windows.Forms.Label version_label;
         private System.Windows.Forms.Panel bank_panel;
+        private System.Windows.Forms.Timer device_timer;
     }
 }

@@ -15,7 +15,8 @@ namespace HorizontalControllerEX_CT.Tests
             using (Form1 form = new Form1())
             {
                 Assert.Equal(Resources.APPLICATION_NAME, form.Text);
-                Assert.Equal(Resources.DEVICE_NOT_FOUND, form.status_label.Text);
+                Assert.Equal(Resources.DEVICE_FOUND, form.status_label.Text);
+                Assert.Equal(Resources.FW_VERSION + " 1.00 (stand-in)", form.version_label.Text);
             }
         }
     }
