@@ -33,6 +33,12 @@ namespace HID_PnP_Demo
             this.status_label = new System.Windows.Forms.Label();
             this.version_label = new System.Windows.Forms.Label();
             this.bank_panel = new System.Windows.Forms.Panel();
+            this.move_label = new System.Windows.Forms.Label();
+            this.scroll_label = new System.Windows.Forms.Label();
+            this.key_label = new System.Windows.Forms.Label();
+            this.sensitivity_label = new System.Windows.Forms.Label();
+            this.write_a_button = new System.Windows.Forms.Button();
+            this.write_b_button = new System.Windows.Forms.Button();
             this.device_timer = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             //
@@ -55,8 +61,52 @@ namespace HID_PnP_Demo
             //
             this.bank_panel.BackgroundImage = global::HorizontalControllerEX_CT.Properties.Resources.BG_AB_active;
             this.bank_panel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.bank_panel.Controls.Add(this.move_label);
+            this.bank_panel.Controls.Add(this.scroll_label);
+            this.bank_panel.Controls.Add(this.key_label);
+            this.bank_panel.Controls.Add(this.sensitivity_label);
             this.bank_panel.Location = new System.Drawing.Point(12, 40);
             this.bank_panel.Size = new System.Drawing.Size(660, 280);
+            //
+            // move_label
+            //
+            this.move_label.AutoSize = true;
+            this.move_label.Location = new System.Drawing.Point(180, 8);
+            this.move_label.Text = global::HorizontalControllerEX_CT.Properties.Resources.MOUSE_MOVE_TEXT;
+            //
+            // scroll_label
+            //
+            this.scroll_label.AutoSize = true;
+            this.scroll_label.Location = new System.Drawing.Point(305, 8);
+            this.scroll_label.Text = global::HorizontalControllerEX_CT.Properties.Resources.MOUSE_SCROLL_TEXT;
+            //
+            // key_label
+            //
+            this.key_label.AutoSize = true;
+            this.key_label.Location = new System.Drawing.Point(370, 8);
+            this.key_label.Text = global::HorizontalControllerEX_CT.Properties.Resources.KEYBOARD_INPUTKEY_TEXT;
+            //
+            // sensitivity_label
+            //
+            this.sensitivity_label.AutoSize = true;
+            this.sensitivity_label.Location = new System.Drawing.Point(590, 8);
+            this.sensitivity_label.Text = global::HorizontalControllerEX_CT.Properties.Resources.SENSIVITY_SET_TEXT;
+            //
+            // write_a_button
+            //
+            this.write_a_button.Location = new System.Drawing.Point(684, 70);
+            this.write_a_button.Size = new System.Drawing.Size(84, 24);
+            this.write_a_button.Tag = 0;
+            this.write_a_button.Text = "Write A";
+            this.write_a_button.Click += new System.EventHandler(this.write_button_Click);
+            //
+            // write_b_button
+            //
+            this.write_b_button.Location = new System.Drawing.Point(684, 202);
+            this.write_b_button.Size = new System.Drawing.Size(84, 24);
+            this.write_b_button.Tag = 1;
+            this.write_b_button.Text = "Write B";
+            this.write_b_button.Click += new System.EventHandler(this.write_button_Click);
             //
             // device_timer
             //
@@ -71,6 +121,8 @@ namespace HID_PnP_Demo
             this.Controls.Add(this.status_label);
             this.Controls.Add(this.version_label);
             this.Controls.Add(this.bank_panel);
+            this.Controls.Add(this.write_a_button);
+            this.Controls.Add(this.write_b_button);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Text = global::HorizontalControllerEX_CT.Properties.Resources.APPLICATION_NAME;
@@ -84,6 +136,12 @@ namespace HID_PnP_Demo
         internal System.Windows.Forms.Label status_label;
         internal System.Windows.Forms.Label version_label;
         private System.Windows.Forms.Panel bank_panel;
+        private System.Windows.Forms.Label move_label;
+        private System.Windows.Forms.Label scroll_label;
+        private System.Windows.Forms.Label key_label;
+        private System.Windows.Forms.Label sensitivity_label;
+        private System.Windows.Forms.Button write_a_button;
+        private System.Windows.Forms.Button write_b_button;
         private System.Windows.Forms.Timer device_timer;
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using System.Windows.Forms;
 using HID_PnP_Demo;
 using HorizontalControllerEX_CT.Properties;
 using Xunit;
@@ -17,6 +19,55 @@ namespace HorizontalControllerEX_CT.Tests
                 Assert.Equal(Resources.APPLICATION_NAME, form.Text);
                 Assert.Equal(Resources.DEVICE_FOUND, form.status_label.Text);
                 Assert.Equal(Resources.FW_VERSION + " 1.00 (stand-in)", form.version_label.Text);
+            }
+        }
+
+        [Fact]
+        public void Bank_B_written_is_read_back_and_bank_A_is_untouched()
+        {
+            Byte[] bank_a = new Byte[24];
+            using (Form1 form = new Form1())
+            {
+                Buffer.BlockCopy(form.set_data.setting_data, 0, bank_a, 0, 24);
+                form.type_box[4].SelectedIndex = 7;
+                form.key_box_KeyDown(form.key_box[4], new KeyEventArgs(Keys.B | Keys.Shift));
+                form.type_box[5].SelectedIndex = 5;
+                form.move_x_box[5].Value = -20;
+                form.move_y_box[5].Value = 30;
+                form.type_box[6].SelectedIndex = 9;
+                form.type_box[7].SelectedIndex = 0;
+                form.sensitivity_box[7].Value = 180;
+                Assert.Equal(0, form.bank_write(1));
+            }
+            using (Form1 form = new Form1())
+            {
+                Assert.Equal(7, form.type_box[4].SelectedIndex);
+                Assert.Equal("Shift+B", form.key_box[4].Text);
+                Assert.Equal(5, form.type_box[5].SelectedIndex);
+                Assert.Equal(-20, form.move_x_box[5].Value);
+                Assert.Equal(30, form.move_y_box[5].Value);
+                Assert.Equal(9, form.type_box[6].SelectedIndex);
+                Assert.Equal(0, form.type_box[7].SelectedIndex);
+                Assert.Equal(180, form.sensitivity_box[7].Value);
+                Byte[] bank_a_now = new Byte[24];
+                Buffer.BlockCopy(form.set_data.setting_data, 0, bank_a_now, 0, 24);
+                Assert.Equal(bank_a, bank_a_now);
+            }
+        }
+
+        [Fact]
+        public void Key_box_takes_up_to_three_keys_with_modifiers_and_clears()
+        {
+            using (Form1 form = new Form1())
+            {
+                form.key_box_KeyDown(form.key_box[0], new KeyEventArgs(Keys.A | Keys.Control));
+                form.key_box_KeyDown(form.key_box[0], new KeyEventArgs(Keys.ShiftKey | Keys.Shift));
+                form.key_box_KeyDown(form.key_box[0], new KeyEventArgs(Keys.F1));
+                form.key_box_KeyDown(form.key_box[0], new KeyEventArgs(Keys.D1));
+                form.key_box_KeyDown(form.key_box[0], new KeyEventArgs(Keys.Z | Keys.Alt));
+                Assert.Equal("Ctrl+A+F1+D1", form.key_box[0].Text);
+                form.clear_button_Click(form.clear_button[0], EventArgs.Empty);
+                Assert.Equal(Resources.KEYBOARD_SET_KEY_EMPTY, form.key_box[0].Text);
             }
         }
     }
