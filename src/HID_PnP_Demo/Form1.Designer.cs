@@ -39,6 +39,10 @@ namespace HID_PnP_Demo
             this.sensitivity_label = new System.Windows.Forms.Label();
             this.write_a_button = new System.Windows.Forms.Button();
             this.write_b_button = new System.Windows.Forms.Button();
+            this.save_a_button = new System.Windows.Forms.Button();
+            this.load_a_button = new System.Windows.Forms.Button();
+            this.save_b_button = new System.Windows.Forms.Button();
+            this.load_b_button = new System.Windows.Forms.Button();
             this.device_timer = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             //
@@ -108,6 +112,38 @@ namespace HID_PnP_Demo
             this.write_b_button.Text = "Write B";
             this.write_b_button.Click += new System.EventHandler(this.write_button_Click);
             //
+            // save_a_button
+            //
+            this.save_a_button.Location = new System.Drawing.Point(684, 98);
+            this.save_a_button.Size = new System.Drawing.Size(84, 24);
+            this.save_a_button.Tag = 0;
+            this.save_a_button.Text = "Save A";
+            this.save_a_button.Click += new System.EventHandler(this.save_button_Click);
+            //
+            // load_a_button
+            //
+            this.load_a_button.Location = new System.Drawing.Point(684, 126);
+            this.load_a_button.Size = new System.Drawing.Size(84, 24);
+            this.load_a_button.Tag = 0;
+            this.load_a_button.Text = "Load A";
+            this.load_a_button.Click += new System.EventHandler(this.load_button_Click);
+            //
+            // save_b_button
+            //
+            this.save_b_button.Location = new System.Drawing.Point(684, 230);
+            this.save_b_button.Size = new System.Drawing.Size(84, 24);
+            this.save_b_button.Tag = 1;
+            this.save_b_button.Text = "Save B";
+            this.save_b_button.Click += new System.EventHandler(this.save_button_Click);
+            //
+            // load_b_button
+            //
+            this.load_b_button.Location = new System.Drawing.Point(684, 258);
+            this.load_b_button.Size = new System.Drawing.Size(84, 24);
+            this.load_b_button.Tag = 1;
+            this.load_b_button.Text = "Load B";
+            this.load_b_button.Click += new System.EventHandler(this.load_button_Click);
+            //
             // device_timer
             //
             this.device_timer.Enabled = true;
@@ -123,6 +159,10 @@ namespace HID_PnP_Demo
             this.Controls.Add(this.bank_panel);
             this.Controls.Add(this.write_a_button);
             this.Controls.Add(this.write_b_button);
+            this.Controls.Add(this.save_a_button);
+            this.Controls.Add(this.load_a_button);
+            this.Controls.Add(this.save_b_button);
+            this.Controls.Add(this.load_b_button);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Text = global::HorizontalControllerEX_CT.Properties.Resources.APPLICATION_NAME;
@@ -142,6 +182,10 @@ namespace HID_PnP_Demo
         private System.Windows.Forms.Label sensitivity_label;
         private System.Windows.Forms.Button write_a_button;
         private System.Windows.Forms.Button write_b_button;
+        private System.Windows.Forms.Button save_a_button;
+        private System.Windows.Forms.Button load_a_button;
+        private System.Windows.Forms.Button save_b_button;
+        private System.Windows.Forms.Button load_b_button;
         private System.Windows.Forms.Timer device_timer;
     }
 }

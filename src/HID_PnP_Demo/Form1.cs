@@ -1,5 +1,7 @@
 using System;
 using System.Drawing;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Windows.Forms;
 using HidSharp;
@@ -248,6 +250,60 @@ namespace HID_PnP_Demo
         }
 
         /// <summary>
+        /// 面の設定をファイルに保存する
+        /// </summary>
+        /// <param name="p_ab">0 : A面, 1 : B面</param>
+        /// <param name="p_path">ファイル</param>
+        /// <returns>0:正常終了</returns>
+        internal int bank_save(int p_ab, string p_path)
+        {
+            int ret = 0;
+            try
+            {
+                rows_read();
+                SetDataFile file_data = new SetDataFile();
+                set_data.data_load(p_ab, file_data);
+                using (FileStream stream = new FileStream(p_path, FileMode.Create))
+                {
+                    new BinaryFormatter().Serialize(stream, file_data);
+                }
+            }
+            catch
+            {
+                ret = 1;
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// ファイルの設定を面に読み込む
+        /// </summary>
+        /// <param name="p_ab">0 : A面, 1 : B面</param>
+        /// <param name="p_path">ファイル</param>
+        /// <returns>0:正常終了</returns>
+        internal int bank_load(int p_ab, string p_path)
+        {
+            int ret = 0;
+            try
+            {
+                SetDataFile file_data;
+                using (FileStream stream = new FileStream(p_path, FileMode.Open))
+                {
+                    file_data = (SetDataFile)new BinaryFormatter().Deserialize(stream);
+                }
+                // もう一方の面は画面のまま
+                rows_read();
+                set_data.data_copy(p_ab, file_data);
+                rows_show();
+            }
+            catch
+            {
+                ret = 1;
+            }
+            return ret;
+        }
+
+        /// <summary>
         /// 画面の行を操作データに読み込み、設定データを作る
         /// </summary>
         void rows_read()
@@ -406,6 +462,28 @@ namespace HID_PnP_Demo
             if (bank_write((int)((Button)sender).Tag) == 0)
             {
                 MessageBox.Show(Resources.SET_WRITE_COMP_MSG, Text);
+            }
+        }
+
+        void save_button_Click(object sender, EventArgs e)
+        {
+            using (SaveFileDialog dialog = new SaveFileDialog { Title = Resources.FILE_SAVE_TITLE, Filter = Resources.FILE_SAVE_FILTER })
+            {
+                if (dialog.ShowDialog() == DialogResult.OK && bank_save((int)((Button)sender).Tag, dialog.FileName) != 0)
+                {
+                    MessageBox.Show(Resources.FILE_SAVE_ERR_MSG, Text);
+                }
+            }
+        }
+
+        void load_button_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog { Title = Resources.FILE_OPEN_TITLE, Filter = Resources.FILE_OPEN_FILTER })
+            {
+                if (dialog.ShowDialog() == DialogResult.OK && bank_load((int)((Button)sender).Tag, dialog.FileName) != 0)
+                {
+                    MessageBox.Show(Resources.FILE_LOAD_ERR_MSG, Text);
+                }
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using HID_PnP_Demo;
 using HorizontalControllerEX_CT.Properties;
@@ -69,6 +70,41 @@ namespace HorizontalControllerEX_CT.Tests
                 form.clear_button_Click(form.clear_button[0], EventArgs.Empty);
                 Assert.Equal(Resources.KEYBOARD_SET_KEY_EMPTY, form.key_box[0].Text);
             }
+        }
+    
+        [Fact]
+        public void Bank_A_saved_to_a_file_loads_into_bank_B()
+        {
+            string path = Path.GetTempFileName();
+            using (Form1 form = new Form1())
+            {
+                form.type_box[0].SelectedIndex = 6;
+                form.scroll_box[0].Value = -3;
+                form.type_box[3].SelectedIndex = 8;
+                form.sensitivity_box[3].Value = 42;
+                Assert.Equal(0, form.bank_save(0, path));
+                Assert.Equal(0, form.bank_load(1, path));
+                Assert.Equal(6, form.type_box[4].SelectedIndex);
+                Assert.Equal(-3, form.scroll_box[4].Value);
+                Assert.Equal(8, form.type_box[7].SelectedIndex);
+                Assert.Equal(42, form.sensitivity_box[7].Value);
+                Assert.Equal(6, form.type_box[0].SelectedIndex);
+            }
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void A_file_that_is_not_a_settings_file_leaves_the_bank_unchanged()
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllText(path, "not a settings file");
+            using (Form1 form = new Form1())
+            {
+                form.type_box[4].SelectedIndex = 10;
+                Assert.Equal(1, form.bank_load(1, path));
+                Assert.Equal(10, form.type_box[4].SelectedIndex);
+            }
+            File.Delete(path);
         }
     }
 }
