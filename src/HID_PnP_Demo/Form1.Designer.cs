@@ -43,6 +43,8 @@ namespace HID_PnP_Demo
             this.load_a_button = new System.Windows.Forms.Button();
             this.save_b_button = new System.Windows.Forms.Button();
             this.load_b_button = new System.Windows.Forms.Button();
+            this.reset_button = new System.Windows.Forms.Button();
+            this.soft_reset_button = new System.Windows.Forms.Button();
             this.device_timer = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             //
@@ -144,6 +146,20 @@ namespace HID_PnP_Demo
             this.load_b_button.Text = "Load B";
             this.load_b_button.Click += new System.EventHandler(this.load_button_Click);
             //
+            // reset_button
+            //
+            this.reset_button.Location = new System.Drawing.Point(12, 332);
+            this.reset_button.Size = new System.Drawing.Size(84, 24);
+            this.reset_button.Text = "Reset";
+            this.reset_button.Click += new System.EventHandler(this.reset_button_Click);
+            //
+            // soft_reset_button
+            //
+            this.soft_reset_button.Location = new System.Drawing.Point(110, 332);
+            this.soft_reset_button.Size = new System.Drawing.Size(84, 24);
+            this.soft_reset_button.Text = "Soft reset";
+            this.soft_reset_button.Click += new System.EventHandler(this.soft_reset_button_Click);
+            //
             // device_timer
             //
             this.device_timer.Enabled = true;
@@ -163,6 +179,8 @@ namespace HID_PnP_Demo
             this.Controls.Add(this.load_a_button);
             this.Controls.Add(this.save_b_button);
             this.Controls.Add(this.load_b_button);
+            this.Controls.Add(this.reset_button);
+            this.Controls.Add(this.soft_reset_button);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Text = global::HorizontalControllerEX_CT.Properties.Resources.APPLICATION_NAME;
@@ -186,6 +204,8 @@ namespace HID_PnP_Demo
         private System.Windows.Forms.Button load_a_button;
         private System.Windows.Forms.Button save_b_button;
         private System.Windows.Forms.Button load_b_button;
+        private System.Windows.Forms.Button reset_button;
+        private System.Windows.Forms.Button soft_reset_button;
         private System.Windows.Forms.Timer device_timer;
     }
 }

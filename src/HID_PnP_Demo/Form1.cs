@@ -192,7 +192,7 @@ namespace HID_PnP_Demo
             status_label.Text = found ? Resources.DEVICE_FOUND : Resources.DEVICE_NOT_FOUND;
             status_picture.Image = found ? Resources.ON : Resources.OFF;
             version_label.Text = found ? Resources.FW_VERSION + " " + fw_version : "";
-            write_a_button.Enabled = write_b_button.Enabled = found;
+            write_a_button.Enabled = write_b_button.Enabled = reset_button.Enabled = soft_reset_button.Enabled = found;
         }
 
         /// <summary>
@@ -246,6 +246,28 @@ namespace HID_PnP_Demo
             {
                 ret = 0;
             }
+            return ret;
+        }
+
+        /// <summary>
+        /// コントローラーの設定を初期値に戻す (両面を書き込む)
+        /// </summary>
+        /// <returns>0:正常終了</returns>
+        internal int device_reset()
+        {
+            set_data.ir_data_all_clear();
+            rows_show();
+            return (bank_write(0) == 0 && bank_write(1) == 0) ? 0 : 1;
+        }
+
+        /// <summary>
+        /// コントローラーをソフトリセットする (再起動するので未接続にする)
+        /// </summary>
+        /// <returns>0:正常終了</returns>
+        internal int device_soft_reset()
+        {
+            int ret = (device_command(CMD_SOFT_RESET, null) == null) ? 1 : 0;
+            device_close();
             return ret;
         }
 
@@ -484,6 +506,23 @@ namespace HID_PnP_Demo
                 {
                     MessageBox.Show(Resources.FILE_LOAD_ERR_MSG, Text);
                 }
+            }
+        }
+
+        void reset_button_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show(Resources.RESET_WARNING_MSG, Text, MessageBoxButtons.OKCancel) == DialogResult.OK
+                && MessageBox.Show(Resources.RESET_WARNING_MSG2, Text, MessageBoxButtons.OKCancel) == DialogResult.OK)
+            {
+                device_reset();
+            }
+        }
+
+        void soft_reset_button_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show(Resources.SOFT_RESET_WARNING_MSG, Text, MessageBoxButtons.OKCancel) == DialogResult.OK)
+            {
+                device_soft_reset();
             }
         }
 

@@ -106,5 +106,42 @@ namespace HorizontalControllerEX_CT.Tests
             }
             File.Delete(path);
         }
+    
+        [Fact]
+        public void Reset_leaves_the_controller_holding_the_defaults()
+        {
+            using (Form1 form = new Form1())
+            {
+                form.type_box[1].SelectedIndex = 3;
+                form.sensitivity_box[6].Value = 7;
+                Assert.Equal(0, form.bank_write(0));
+                Assert.Equal(0, form.bank_write(1));
+                Assert.Equal(0, form.device_reset());
+            }
+            using (Form1 form = new Form1())
+            {
+                for (int i = 0; i < 8; i++)
+                {
+                    Assert.Equal(0, form.type_box[i].SelectedIndex);
+                    Assert.Equal(100, form.sensitivity_box[i].Value);
+                }
+            }
+        }
+
+        [Fact]
+        public void Soft_reset_drops_the_controller_until_it_is_found_again()
+        {
+            using (Form1 form = new Form1())
+            {
+                form.type_box[2].SelectedIndex = 4;
+                Assert.Equal(0, form.bank_write(0));
+                form.type_box[2].SelectedIndex = 1;
+                Assert.Equal(0, form.device_soft_reset());
+                Assert.Equal(Resources.DEVICE_NOT_FOUND, form.status_label.Text);
+                Assert.Equal(0, form.device_detect());
+                Assert.Equal(Resources.DEVICE_FOUND, form.status_label.Text);
+                Assert.Equal(4, form.type_box[2].SelectedIndex);
+            }
+        }
     }
 }
